@@ -49,6 +49,16 @@ namespace DataAggregator.Properties
     }
 
     /// <summary>
+    /// Marks the method that raises PropertyChanged in a class that implements
+    /// INotifyPropertyChanged
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Method)]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("tool", "version")]
+    public sealed class NotifyPropertyChangedInvocatorAttribute : Attribute
+    {
+    }
+
+    /// <summary>
     /// Specify how the parameter of a collection type is used when passed as an argument
     /// </summary>
     [Flags]

@@ -256,9 +256,9 @@ namespace DataAggregator.Implementation.Aggregation
 
 			foreach (var cultureXElement in visibleNameCulturesXElement.Elements())
 			{
-				// The attribute name is read as Cuture. Culture elements without it are skipped
-				// silently.
-				var cultureXAttribute = cultureXElement.Attribute(XName.Get("Cuture"));
+				// The attribute is Culture, as on the cells' VisibleName elements. Culture elements
+				// without it are skipped silently.
+				var cultureXAttribute = cultureXElement.Attribute(XName.Get("Culture"));
 				if (cultureXAttribute != null)
 				{
 					cultures.Add(cultureXAttribute.Value);
@@ -457,7 +457,7 @@ namespace DataAggregator.Implementation.Aggregation
 					this.notificationService.Notify($"{Resources.AggregationProgress_StartExcelFileSearch}");
 					var sourceExceFilePathNames = AggregationTask.CollectExcelFiles(this.aggregationFolderPath);
 					backgroundWorker.ReportProgress(10);
-					this.notificationService.Notify($"{Resources.AggregationProgress_ExcelFileSearchCompleted}");
+					this.notificationService.Notify(string.Format(Resources.AggregationProgress_ExcelFileSearchCompleted, sourceExceFilePathNames.Length));
 					// Also reached when the folder search failed, because CollectExcelFiles then
 					// returns an empty array.
 					if (sourceExceFilePathNames.Length == 0)
@@ -513,7 +513,7 @@ namespace DataAggregator.Implementation.Aggregation
 						this.notificationService.Notify($"{Resources.ProcedureCompleted}");
 					}
 
-					this.notificationService.Notify($"{Resources.AggregationProgress_TargetDataCollectionCompleted}");
+					this.notificationService.Notify(string.Format(Resources.AggregationProgress_TargetDataCollectionCompleted, sourceDataRecord.Values.Sum(records => records.Count)));
 					backgroundWorker.ReportProgress(90);
 
 					// 集計書き出し
@@ -527,7 +527,7 @@ namespace DataAggregator.Implementation.Aggregation
 
 					this.excelFileAccessor.WriteRecordsToExcelFile(this.aggregationProfile, sourceDataRecord, this.targetFilePathName, this.visibleNameCulture, this.dataWritingDirection);
 					backgroundWorker.ReportProgress(100);
-					this.notificationService.Notify($"{Resources.AggregationProgress_WriteOutCompleted}");
+					this.notificationService.Notify(string.Format(Resources.AggregationProgress_WriteOutCompleted, sourceDataRecord.Values.Sum(records => records.Count)));
 
 					this.notificationService.Notify($"");
 					this.notificationService.Notify($"{Resources.ResultDescription}");
