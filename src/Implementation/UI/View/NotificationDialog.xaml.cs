@@ -20,10 +20,5 @@ namespace DataAggregator.Implementation.UI.View
             get => NotificationMessageTextBlock.Text;
             set => NotificationMessageTextBlock.Text = value;
         }
-
-        private void OnOkButtonClick(object sender, RoutedEventArgs e)
-        {
-            Close();
-        }
     }
 }
