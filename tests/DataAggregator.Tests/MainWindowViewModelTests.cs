@@ -153,6 +153,9 @@ namespace DataAggregator.Tests
                 Assert.Contains("(4 files)", this.viewModel.NotificationText);
                 Assert.Contains("(records collected: 3)", this.viewModel.NotificationText);
                 Assert.Contains("(records written: 3)", this.viewModel.NotificationText);
+                var skippedLine = Assert.Single(this.viewModel.NotificationText.Split('\n'), line => line.Contains("Notes.xlsx"));
+                Assert.Contains("^SalesReport", skippedLine);
+                Assert.DoesNotMatch(@"\{[012]\}", skippedLine);
                 using (var workbook = new XLWorkbook(resultPath))
                 {
                     var worksheet = workbook.Worksheet("Report");

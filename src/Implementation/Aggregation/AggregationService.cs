@@ -490,7 +490,7 @@ namespace DataAggregator.Implementation.Aggregation
 							if (!string.IsNullOrEmpty(excelFileNameWithoutExtension) &&
 							    !this.aggregationProfile.ExcelFileProfile.FileFilterRegex.IsMatch(excelFileNameWithoutExtension))
 							{
-								this.notificationService.Notify($"{Resources.Aggregation_FileNameNotMatch} ({this.aggregationProfile.ExcelFileProfile.FileFilterRegex}) {Resources.Aggregation_Skipped}");
+								this.notificationService.Notify(string.Format(Resources.Aggregation_FileNameNotMatch, excelFileName, Path.GetDirectoryName(sourceExceFilePathNames[i]), this.aggregationProfile.ExcelFileProfile.FileFilterRegex));
 								continue;
 							}
 						}
