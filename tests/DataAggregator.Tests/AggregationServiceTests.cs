@@ -24,8 +24,10 @@ namespace DataAggregator.Tests
             var profileFolder = Path.Combine(Path.GetDirectoryName(Assembly.GetEntryAssembly().Location), "AggregationProfiles");
             var notFittingSchema = Path.Combine(profileFolder, "NotFittingSchema.xml");
             var otherNamespace = Path.Combine(profileFolder, "OtherNamespace.xml");
+            var notWellFormed = Path.Combine(profileFolder, "NotWellFormed.xml");
             File.WriteAllText(notFittingSchema, "<AggregationProfile xmlns=\"urn:aggregationprofile-schema-v1\" Name=\"Bad\"><ExcelFile /></AggregationProfile>");
             File.WriteAllText(otherNamespace, "<AggregationProfile xmlns=\"urn:other\" Name=\"Other\" />");
+            File.WriteAllText(notWellFormed, "<AggregationProfile");
             try
             {
                 using (var excelFileAccessor = new ExcelFileAccessor())
@@ -46,15 +48,17 @@ namespace DataAggregator.Tests
                         new[] { "Staff:Text:None", "ReportDate:Date:None", "Sales:Number:Sum", "Visits:Number:Average" },
                         worksheet.CellProfiles.Select(c => $"{c.Name}:{c.CellValueType}:{c.AggregationFunctionType}"));
                     Assert.Equal("売上", worksheet.CellProfiles[2].GetVisibleName("ja-JP"));
-                    Assert.Equal(3, profileFiles.Length);
+                    Assert.Equal(4, profileFiles.Length);
                     Assert.Contains(messages, m => m.Contains(notFittingSchema));
                     Assert.Contains(messages, m => m.Contains(otherNamespace));
+                    Assert.Contains(messages, m => m.Contains(notWellFormed));
                 }
             }
             finally
             {
                 File.Delete(notFittingSchema);
                 File.Delete(otherNamespace);
+                File.Delete(notWellFormed);
             }
         }
     }

@@ -104,7 +104,7 @@ namespace DataAggregator.Core.AppInfrastructure
 		/// <returns>リソース文字列の取得の成功か失敗</returns>
 		private static bool TryGetResourceText(string resourceId, out string resourceText)
 		{
-			resourceText = string.Empty;
+			resourceText = null;
 
 			try
 			{

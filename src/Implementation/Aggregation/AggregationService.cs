@@ -165,8 +165,8 @@ namespace DataAggregator.Implementation.Aggregation
 		}
 
 		/// <summary>
-		/// Returns null when the file fails schema validation or lacks the expected namespace,
-		/// Name, VisibleNameCultures, ExcelFile or Worksheets. It also returns null when a
+		/// Returns null when the file is not well-formed XML, fails schema validation or lacks the
+		/// expected namespace, Name, VisibleNameCultures, ExcelFile or Worksheets. It also returns null when a
 		/// worksheet has no Name or an unparsable IsNameRegex. Cells are treated more leniently and
 		/// are dropped one by one.
 		/// </summary>
@@ -200,9 +200,19 @@ namespace DataAggregator.Implementation.Aggregation
 			};
 
 			XDocument xdoc;
-			using (var reader = XmlReader.Create(aggregationProfileFilePathName, xmlReaderSettings))
+			try
 			{
-				xdoc = XDocument.Load(reader);
+				using (var reader = XmlReader.Create(aggregationProfileFilePathName, xmlReaderSettings))
+				{
+					xdoc = XDocument.Load(reader);
+				}
+			}
+			catch (XmlException exception)
+			{
+				notificationService.Notify(Resources.AggregationProfileLoadingError);
+				notificationService.Notify($"{Resources.AggregationProfile}: {aggregationProfileFilePathName}");
+				notificationService.Notify($"{Resources.Detail}: {exception.Message}");
+				return null;
 			}
 			// This is checked only after the whole document is read, so every validation error
 			// gets reported first.

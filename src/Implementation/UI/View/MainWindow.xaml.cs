@@ -258,7 +258,9 @@ namespace DataAggregator.Implementation.UI.View {
                         // modal to this window.
                         var win32Window = new WinForms.NativeWindow();
                         win32Window.AssignHandle(new System.Windows.Interop.WindowInteropHelper(this).Handle);
-                        if (folderBrowserDialog.ShowDialog(win32Window) == WinForms.DialogResult.OK) {
+                        var dialogResult = folderBrowserDialog.ShowDialog(win32Window);
+                        win32Window.ReleaseHandle();
+                        if (dialogResult == WinForms.DialogResult.OK) {
                             return folderBrowserDialog.SelectedPath;
                         }
 
@@ -278,7 +280,7 @@ namespace DataAggregator.Implementation.UI.View {
         }
 
         private void Aggregate(object sender, ExecutedRoutedEventArgs e) {
-            if (this.mainWindowViewModel == null || !this.mainWindowViewModel.CanExecuteSelectAggregationFolder()) {
+            if (this.mainWindowViewModel == null || !this.mainWindowViewModel.CanExecuteAggregate()) {
                 return;
             }
 
