@@ -166,9 +166,9 @@ namespace DataAggregator.Implementation.Aggregation
 
 		/// <summary>
 		/// Returns null when the file is not well-formed XML, fails schema validation or lacks the
-		/// expected namespace, Name, VisibleNameCultures, ExcelFile or Worksheets. It also returns null when a
-		/// worksheet has no Name or an unparsable IsNameRegex. Cells are treated more leniently and
-		/// are dropped one by one.
+		/// expected namespace, Name, VisibleNameCultures, ExcelFile or Worksheets. It also returns
+		/// null when a worksheet has no Name or an unparsable IsNameRegex. Cells are treated more
+		/// leniently and are dropped one by one.
 		/// </summary>
 		private static IAggregationProfile LoadAggregationProfile(string aggregationProfileFilePathName, XmlSchema aggregationProfileSchema)
 		{
