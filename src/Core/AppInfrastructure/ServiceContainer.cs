@@ -36,7 +36,7 @@ namespace DataAggregator.Core.AppInfrastructure
 
 			var serviceModelType = typeof(T);
 
-			var interfaceTypes = serviceInstance.GetType().GetInterfaces().ToArray();
+			var interfaceTypes = serviceInstance.GetType().GetInterfaces();
 			if (!interfaceTypes.Contains(serviceModelType))
 			{
 				return;

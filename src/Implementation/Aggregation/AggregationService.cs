@@ -160,8 +160,7 @@ namespace DataAggregator.Implementation.Aggregation
 				return new string[] { };
 			}
 
-			var aggregationProfileFilePathNames = Directory.GetFiles(aggregationProfileDirectory, "*.xml", SearchOption.AllDirectories);
-			return aggregationProfileFilePathNames;
+			return Directory.GetFiles(aggregationProfileDirectory, "*.xml", SearchOption.AllDirectories);
 		}
 
 		/// <summary>
@@ -174,7 +173,7 @@ namespace DataAggregator.Implementation.Aggregation
 		{
 			// As a static method, it takes the notification service from the container rather than
 			// from the instance field.
-			var notificationService = Core.AppInfrastructure.ServiceContainer.GetService<INotificationService>();
+			var notificationService = ServiceContainer.GetService<INotificationService>();
 
 			var schemaSet = new XmlSchemaSet();
 			schemaSet.Add(aggregationProfileSchema);
@@ -196,7 +195,6 @@ namespace DataAggregator.Implementation.Aggregation
 				notificationService.Notify($"{Resources.AggregationProfile}: {aggregationProfileFilePathName}");
 				notificationService.Notify($"{Resources.XmlSchema}: {aggregationProfileSchema.TargetNamespace}");
 				notificationService.Notify($"{Resources.Detail}: {e.Message}");
-				return;
 			};
 
 			XDocument xdoc;
@@ -567,9 +565,7 @@ namespace DataAggregator.Implementation.Aggregation
 				{
 					// Searches subfolders as well. Any exception, such as a missing folder or
 					// denied access, is reported and turns into an empty result.
-					var workbookFilePathNames = Directory.GetFiles(rootFolderPath, "*.xls*", SearchOption.AllDirectories);
-
-					return workbookFilePathNames;
+					return Directory.GetFiles(rootFolderPath, "*.xls*", SearchOption.AllDirectories);
 				}
 				catch (Exception exception)
 				{

@@ -1,7 +1,6 @@
 using System;
 using System.Globalization;
 using System.IO;
-using System.Windows.Forms.Design;
 using DataAggregator.Core.Aggregation;
 using DataAggregator.Core.AppInfrastructure;
 using DataAggregator.Properties;

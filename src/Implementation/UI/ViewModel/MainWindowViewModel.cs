@@ -208,7 +208,7 @@ namespace DataAggregator.Implementation.UI.ViewModel
         public void OnMainWindowLoaded()
         {
             InitializeComboBoxSelection();
-            notificationService.Notify(global::DataAggregator.Properties.Resources.QuickGuideText);
+            notificationService.Notify(Resources.QuickGuideText);
             notificationService.Notify(string.Empty);
         }
         public string GetAggregationFolderPath()
